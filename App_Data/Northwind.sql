@@ -1,0 +1,4 @@
+CREATE TABLE Orders (OrderID INTEGER PRIMARY KEY, CustomerID TEXT, ShipCity TEXT);
+WITH RECURSIVE n(i) AS (SELECT 0 UNION ALL SELECT i + 1 FROM n WHERE i < 129)
+INSERT INTO Orders SELECT 10248 + i, substr('VINETTOMSPHANARVICTESUPRD', i % 5 * 5 + 1, 5),
+    substr('LyonBernGrazOsloLima', i % 5 * 4 + 1, 4) FROM n;
