@@ -1,0 +1,1 @@
+<%@ Page Inherits="System.Web.Mvc.ViewPage" %><%: ViewBag.Message %>
