@@ -56,17 +56,16 @@ namespace Sample142103.Controllers
             GridProperties obj = new GridProperties();
             foreach (KeyValuePair<string, object> pair in data)
             {
-                var temp = obj.GetType().GetProperty(pair.Key, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                var property = obj.GetType().GetProperty(pair.Key, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
                 // Names are matched case-insensitively, and entries with no matching public
                 // property are skipped.
-                if (temp != null)
+                if (property != null)
                 {
-                    Type t = temp.PropertyType;
                     // Serializing and deserializing again turns loose dictionaries and lists into
                     // the property's declared type.
                     var val = ser.Serialize(pair.Value);
-                    var value = ser.Deserialize(val, t);
-                    temp.SetValue(obj, value, null);
+                    var value = ser.Deserialize(val, property.PropertyType);
+                    property.SetValue(obj, value, null);
                 }
             }
             return obj;
